@@ -23,7 +23,7 @@ public class bombdown : MonoBehaviour
        float r = UnityEngine.Random.Range(-8, 8);
        if (Count <= 0f)
        {
-               Instantiate(quabom, new Vector3(r, 4f, 0f), new Quaternion());
+               Instantiate(quabom, new Vector3(r, 4f, 0f), Quaternion.identity);
             // Count starts at 0, so the first spawn happens on the first frame.
             Count = 1f;
        }

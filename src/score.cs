@@ -25,8 +25,8 @@ public class score : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Checks equality rather than at least, so reaching exactly 20 triggers the win screen.
-        if(diem == 20)
+        // At least 20: two foods in one step may pass 20.
+        if(diem >= 20)
         {
             wincat.SetActive(true);
             Time.timeScale = 0f;

@@ -7,7 +7,7 @@ namespace UnityEngine
         public Vector3(float x, float y, float z) => (this.x, this.y, this.z) = (x, y, z);
     }
 
-    public struct Quaternion { }
+    public struct Quaternion { public static Quaternion identity; }
     public class Transform { public Vector3 position; }
     public class Collision2D { public GameObject gameObject; }
     public class MonoBehaviour : Object { public GameObject gameObject; }
